@@ -1,0 +1,22 @@
+namespace MouseEventSample
+{
+    using System.Drawing;
+
+    public class BlockItem
+    {
+        /// <summary>
+        /// Containing the bounds for the entity
+        /// </summary>
+        private Rectangle _Bounds = new Rectangle(0, 0, 0, 0);
+        public Rectangle Bounds
+        {
+            get { return _Bounds; }
+            set 
+            {
+                // Assigning an equal rectangle is a no-op.
+                if (_Bounds == value) return;
+                _Bounds = value;
+            }
+        }
+    }
+}
