@@ -24,6 +24,10 @@ namespace MouseEventSample
             
             InitializeComponent();
 
+            // Repaints the whole control on every resize, since the gradient is stretched over the
+            // current client rectangle.
+            this.SetStyle(ControlStyles.ResizeRedraw, true);
+
             this.DataBindings.DataBound += new DataBindingEventHandler(DataBindings_DataBound);
             this.DataBindings.DataRowSelected += new DataRowSelectedEventHandler(DataBindings_DataRowSelected);
         }
@@ -93,9 +97,11 @@ namespace MouseEventSample
 
         internal void CreateBlocks(int x, int y)
         {
-            // Blocks are appended to the existing collection, so each call adds another set on top
-            // of any earlier ones.
+            // Clearing first keeps blocks from an earlier grid from staying in the collection.
+            this.Blocks.Clear();
             this.Blocks.CreateBlocks(x, y, 0, 0, this.BlockBuffer, new Size(50,50));
+
+            this.Invalidate();
         }
         #endregion
 

@@ -21,11 +21,11 @@ namespace MouseEventSample
 
         private void btnCreate_Click(object sender, EventArgs e)
         {
-            // The columns value goes first here and becomes the outer loop count in
+            // The rows value goes first here and becomes the outer loop count in
             // BlockItemCollection.CreateBlocks, so the block panel gets one horizontal row per
-            // column entered. Int32.Parse throws on empty or non-numeric text, before either grid
+            // row entered. Int32.Parse throws on empty or non-numeric text, before either grid
             // is rebuilt.
-            evmetorCtrl.CreateBlocks(Int32.Parse(this.txtColumns.Text), Int32.Parse(this.txtRows.Text));
+            evmetorCtrl.CreateBlocks(Int32.Parse(this.txtRows.Text), Int32.Parse(this.txtColumns.Text));
             
             // Resets the FlowLayoutPanel
 
