@@ -6,7 +6,6 @@ namespace MouseEventSample.Tests
     using System.Data;
     using System.Drawing;
     using System.Linq;
-    using System.Threading;
     using System.Windows.Forms;
 
     using MicroFour.StrataFrame.Application;
@@ -97,8 +96,8 @@ namespace MouseEventSample.Tests
             {
                 this.CreateField("3", "4");
 
-                MouseEventControl cell = (MouseEventControl)this.Field.Controls[6];
                 Assert.Equal(12, this.Field.Controls.Count);
+                MouseEventControl cell = (MouseEventControl)this.Field.Controls[6];
                 Assert.Equal("Cell1_2", cell.Name);
                 Assert.Equal(new Rectangle(50, 25, 25, 25), cell.Bounds);
                 Assert.Equal(Color.Gray, cell.BackColor);
