@@ -32,8 +32,12 @@ namespace MouseEventSample
             int rows = Int32.Parse(this.txtRows.Text);
             int columns = Int32.Parse(this.txtColumns.Text);
 
-            // Clearing removes the old cells from the panel but does not dispose them.
+            // Clearing removes the old cells from the panel; each is then disposed, which releases
+            // its window handle.
+            Control[] oldCells = new Control[this.flpField.Controls.Count];
+            this.flpField.Controls.CopyTo(oldCells, 0);
             this.flpField.Controls.Clear();
+            foreach (Control oldCell in oldCells) oldCell.Dispose();
             // Declared outside the loops so the last cell of each row is still in hand for the
             // flow break.
             MouseEventControl mouseIdQ = null;
@@ -70,9 +74,8 @@ namespace MouseEventSample
                 }
 
                 // Breaks the flow after the last cell of the row, so rows line up even when the
-                // panel is wider than the cells. With zero columns the cell is still null, or it
-                // is the last cell of the previous row.
-                this.flpField.SetFlowBreak(mouseIdQ, true);
+                // panel is wider than the cells. With zero columns there is no cell to break after.
+                if (mouseIdQ != null) this.flpField.SetFlowBreak(mouseIdQ, true);
             }
         }
 

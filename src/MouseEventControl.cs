@@ -74,6 +74,7 @@ namespace MouseEventSample
             // the default 2 on a 25x25 cell that is (2,2,21,21), leaving a two-pixel ring for the
             // border.
             pe.Graphics.FillRectangle(brBackColor, this.GetClientArea());
+            brBackColor.Dispose();
 
             base.OnPaint(pe);
         }

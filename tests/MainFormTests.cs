@@ -123,6 +123,10 @@ namespace MouseEventSample.Tests
                 Assert.Equal(new[] { "Cell0_0", "Cell0_1" }, this.Field.Controls.Cast<Control>().Select(c => c.Name));
                 Assert.Equal(2, this.BlockPanel.Blocks.Count);
                 Assert.True(repaints > 0);
+
+                this.CreateField("2", "0");
+                Assert.Empty(this.Field.Controls);
+                Assert.Empty(this.BlockPanel.Blocks);
             });
         }
 
