@@ -40,7 +40,7 @@ namespace MouseEventSample
             foreach (Control oldCell in oldCells) oldCell.Dispose();
             // Declared outside the loops so the last cell of each row is still in hand for the
             // flow break.
-            MouseEventControl mouseIdQ = null;
+            MouseEventControl cell = null;
 
             /* This nested for{} block iterates through 
              * grid to spawn the required # of desired child controls 
@@ -50,32 +50,32 @@ namespace MouseEventSample
             {
                 for (int column = 0; column < columns; column++)
                 {
-                    mouseIdQ = new MouseEventControl();
+                    cell = new MouseEventControl();
                     // Cell names appear in every log line as the source, for example "Cell2_3:
                     // MouseEnter".
-                    mouseIdQ.Name = string.Format("Cell{0}_{1}", row, column);
-                    mouseIdQ.Height = 25;
-                    mouseIdQ.Width = 25;
-                    mouseIdQ.Margin = new Padding(0);
-                    mouseIdQ.BackColor = Color.Gray;
-                    mouseIdQ.BorderColor = Color.DarkRed;
+                    cell.Name = string.Format("Cell{0}_{1}", row, column);
+                    cell.Height = 25;
+                    cell.Width = 25;
+                    cell.Margin = new Padding(0);
+                    cell.BackColor = Color.Gray;
+                    cell.BorderColor = Color.DarkRed;
 
                     /* We need to pass in an instance of the event TextBox to log it 
                      * in order for the encapsulated event log to work
                      */
 
-                    mouseIdQ.EventLogTextBox = this.txtEventLog;
+                    cell.EventLogTextBox = this.txtEventLog;
                     // The current checkbox state is copied at creation time. Later toggles only
                     // reach existing cells through chkDebugEvents_CheckedChanged.
-                    mouseIdQ.LogEvents = this.LogMouseEvents;
+                    cell.LogEvents = this.LogMouseEvents;
 
                     
-                    this.flpField.Controls.Add(mouseIdQ);
+                    this.flpField.Controls.Add(cell);
                 }
 
                 // Breaks the flow after the last cell of the row, so rows line up even when the
                 // panel is wider than the cells. With zero columns there is no cell to break after.
-                if (mouseIdQ != null) this.flpField.SetFlowBreak(mouseIdQ, true);
+                if (cell != null) this.flpField.SetFlowBreak(cell, true);
             }
         }
 
