@@ -8,22 +8,21 @@ namespace MouseEventSample
         #region Methods
 
         /// <summary>
-        /// The outer loop steps y and the inner loop steps x, so countX is the number of rows and
-        /// countY the number of blocks per row. With buffer 5 and 50x50 blocks, lefts run 0, 55,
-        /// 110 and so on.
+        /// The outer loop steps y once a row and the inner loop steps x once a column. With buffer 5
+        /// and 50x50 blocks, lefts run 0, 55, 110 and so on.
         /// </summary>
-        internal void CreateBlocks(int countX, int countY, int startingLeft, int startingTop, int buffer, Size blockSize)
+        internal void CreateBlocks(int rows, int columns, int startingLeft, int startingTop, int buffer, Size blockSize)
         {
             int x = startingLeft;
             int y = startingTop;
 
             BlockItem block;
-            for (int stepX = 0; stepX < countX; stepX++)
+            for (int row = 0; row < rows; row++)
             {
                 // x resets to startingLeft at the start of each row, while y only advances.
                 x = startingLeft;
 
-                for (int stepY = 0; stepY < countY; stepY++)
+                for (int column = 0; column < columns; column++)
                 {
                     block = new BlockItem();
                     block.Bounds = new Rectangle(x, y, blockSize.Width, blockSize.Height);

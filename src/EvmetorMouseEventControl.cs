@@ -95,11 +95,11 @@ namespace MouseEventSample
         #region Methods
 
 
-        internal void CreateBlocks(int x, int y)
+        internal void CreateBlocks(int rows, int columns)
         {
             // Clearing first keeps blocks from an earlier grid from staying in the collection.
             this.Blocks.Clear();
-            this.Blocks.CreateBlocks(x, y, 0, 0, this.BlockBuffer, new Size(50,50));
+            this.Blocks.CreateBlocks(rows, columns, 0, 0, this.BlockBuffer, new Size(50,50));
 
             this.Invalidate();
         }
