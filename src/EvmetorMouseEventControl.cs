@@ -161,13 +161,12 @@ namespace MouseEventSample
              }
 
             // Get Control Origin point
-            Control parentCtrl = (Control)parent;
             // With no parent the result is an empty rectangle.
-            if (parentCtrl != null)
+            if (parent != null)
             {
                 // Location is in the parent's client coordinates, so the parent's PointToScreen
                 // gives the screen origin of this control.
-                Point ctrlOffset = parentCtrl.PointToScreen(this.Location);
+                Point ctrlOffset = parent.PointToScreen(this.Location);
                 Rectangle displayedBounds = new Rectangle();
                 
                 // Translate from offset to screen

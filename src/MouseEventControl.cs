@@ -224,13 +224,11 @@ namespace MouseEventSample
              * 
             */
 
-            bool isLogging = this.LogEvents;
             // Both checks return silently, so a cell without a log box or with logging off is a
             // no-op.
-            if (!isLogging) return;
+            if (!this.LogEvents) return;
 
-            bool isLogAvailable = !(this.EventLogTextBox == null);
-            if (!isLogAvailable) return;
+            if (this.EventLogTextBox == null) return;
 
             LogWritter.Write(this.EventLogTextBox, this, eventMessage);
 
