@@ -7,7 +7,7 @@ namespace MouseEventSample
         /// <summary>
         /// Containing the bounds for the entity
         /// </summary>
-        private Rectangle _Bounds = new Rectangle(0, 0, 0, 0);
+        private Rectangle _Bounds = Rectangle.Empty;
         public Rectangle Bounds
         {
             get { return _Bounds; }
