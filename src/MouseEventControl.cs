@@ -241,10 +241,10 @@ namespace MouseEventSample
              * of the border.
              */
 
-            int x = this.BorderWidth * 2; // Ensures there is no overlap
+            int bothBorders = this.BorderWidth * 2; // Ensures there is no overlap
             // Width or height goes negative once BorderWidth exceeds half the control size.
-            int width = this.Width - x;
-            int height = this.Height - x;
+            int width = this.Width - bothBorders;
+            int height = this.Height - bothBorders;
 
             int top = this.BorderWidth;
             int left = this.BorderWidth;
